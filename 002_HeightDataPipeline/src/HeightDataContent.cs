@@ -11,8 +11,8 @@ namespace HeightDataPipeline {
             _rawData = inData;
         }
         /// <summary>
-        /// The raw array must hold at least mapWidth*mapHeight values. Index j*mapHeight+i matches
-        /// row-major order only when width equals height, e.g. 512x512 puts (3,2) at 2*512+3=1027.
+        /// The raw array must hold at least mapWidth*mapHeight values. Index j*mapWidth+i is
+        /// row-major order with x fastest, e.g. 512x512 puts (3,2) at 2*512+3=1027.
         /// </summary>
         public void ConvertDataToMultiArrayHeightData(int mapWidth, int mapHeight) {
             MapWidth = mapWidth;
@@ -22,7 +22,7 @@ namespace HeightDataPipeline {
             NormalData = new Vector3[mapWidth*mapHeight];
             for(int i = 0; i < mapWidth; ++i) {
                 for(int j = 0; j < mapHeight; ++j) {
-                    HeightData[i, j] = _rawData[j * mapHeight + i];
+                    HeightData[i, j] = _rawData[j * mapWidth + i];
                 }
             }
         }

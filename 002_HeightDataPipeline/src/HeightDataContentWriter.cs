@@ -16,9 +16,9 @@ namespace HeightDataPipeline {
             }
             for(int i = 0; i < value.MapWidth; ++i) {
                 for(int j = 0; j < value.MapHeight; ++j) {
-                    // Normals use the same x + y*mapHeight index as the processor, so they come
+                    // Normals use the same x + y*mapWidth index as the processor, so they come
                     // out in the order it stored them.
-                    output.Write(value.NormalData[i + (j * value.MapHeight)]);
+                    output.Write(value.NormalData[i + (j * value.MapWidth)]);
                 }
             }
         }

@@ -118,9 +118,8 @@ namespace HeightDataPipeline
                     currentPositionValue.Y = input.HeightData[x, y];
                     currentPositionValue.Z = y*_scale;
 
-                    // Same x + y*mapHeight indexing as NormalData, so the two stay aligned; it is
-                    // only in range for every cell when width equals height.
-                    int vertexPosition = x + (y * _mapHeight);
+                    // Same x + y*mapWidth indexing as NormalData, so the two stay aligned.
+                    int vertexPosition = x + (y * _mapWidth);
 
                     vertices[vertexPosition].Position = currentPositionValue;
 
@@ -139,16 +138,16 @@ namespace HeightDataPipeline
             {
                 for (int y=1; y < _mapHeight-1; y++) // -1 because we just don't want edges
                 {
-                    int pointer = x + (y * _mapHeight);
+                    int pointer = x + (y * _mapWidth);
                     Vector3 v1, v2, v3, v4;
-                    v1 = vertices[1 + x + (y * _mapHeight)].Position;
+                    v1 = vertices[1 + x + (y * _mapWidth)].Position;
                     v2 = vertices[pointer].Position;
                     // v3 runs from this vertex to its +x neighbour and v4 from the +y neighbour
                     // back to this vertex; their cross product is this cell's face normal.
                     Vector3.Subtract(ref v1, ref v2, out v3);
 
                     v1 = vertices[pointer].Position;
-                    v2 = vertices[x + ((y + 1) * _mapHeight)].Position;
+                    v2 = vertices[x + ((y + 1) * _mapWidth)].Position;
                     Vector3.Subtract(ref v1, ref v2, out v4);
 
                     Vector3.Cross(ref v3, ref v4, out normal);
@@ -162,13 +161,13 @@ namespace HeightDataPipeline
                     vertices[pointer].Normal = tangentNormal;
                     
 
-                    pointer = 1 + x + (y * _mapHeight);
+                    pointer = 1 + x + (y * _mapWidth);
                     tangentNormal = vertices[pointer].Normal;
                     Vector3.Add(ref tangentNormal, ref normal, out tangentNormal);
                     vertices[pointer].Normal = tangentNormal;
                     
 
-                    pointer = x + ((y + 1) * _mapHeight);
+                    pointer = x + ((y + 1) * _mapWidth);
                     tangentNormal = vertices[pointer].Normal;
                     Vector3.Add(ref tangentNormal, ref normal, out tangentNormal);
                     vertices[pointer].Normal = tangentNormal;
@@ -201,7 +200,7 @@ namespace HeightDataPipeline
             for (int x = 1; x < _mapWidth - 1; x++) // -1 because we just don't want edges
             {
                 for (int y = 1; y < _mapHeight - 1; y++)
-                    input.NormalData[x + (y * _mapHeight)] = vertices[x + (y * _mapHeight)].Normal;
+                    input.NormalData[x + (y * _mapWidth)] = vertices[x + (y * _mapWidth)].Normal;
             }
 
         }
