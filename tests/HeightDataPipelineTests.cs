@@ -46,8 +46,9 @@ namespace Tests
                 for (int y = 0; y < 3; y++)
                 {
                     var normal = new Vector3(xnb.ReadSingle(), xnb.ReadSingle(), xnb.ReadSingle());
-                    bool interior = x > 0 && x < 3 && y > 0 && y < 2;
-                    Assert.True(interior ? Vector3.Distance(planeNormal, normal) < 1e-5f : normal == Vector3.Zero,
+                    // A vertex no cell's face reaches (the x=0 and y=0 edges, the far corner) gets Up.
+                    bool touched = x > 0 && y > 0 && !(x == 3 && y == 2);
+                    Assert.True(Vector3.Distance(touched ? planeNormal : Vector3.Up, normal) < 1e-5f,
                         $"normal at ({x},{y}) is {normal}");
                 }
             }

@@ -18,7 +18,7 @@ namespace HeightDataPipeline {
             MapWidth = mapWidth;
             MapHeight = mapHeight;
             HeightData = new float[mapWidth, mapHeight];
-            // Sized here but filled by the processor; entries it leaves alone stay Vector3.Zero.
+            // Sized here but filled by the processor.
             NormalData = new Vector3[mapWidth*mapHeight];
             for(int i = 0; i < mapWidth; ++i) {
                 for(int j = 0; j < mapHeight; ++j) {

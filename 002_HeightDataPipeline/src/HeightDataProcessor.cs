@@ -196,10 +196,10 @@ namespace HeightDataPipeline
                     vertices[j].Normal = Vector3.Up;
             }
 
-            // store normals on input.
-            for (int x = 1; x < _mapWidth - 1; x++) // -1 because we just don't want edges
+            // store normals on input, edges included.
+            for (int x = 0; x < _mapWidth; x++)
             {
-                for (int y = 1; y < _mapHeight - 1; y++)
+                for (int y = 0; y < _mapHeight; y++)
                     input.NormalData[x + (y * _mapWidth)] = vertices[x + (y * _mapWidth)].Normal;
             }
 
