@@ -1,5 +1,3 @@
-using AStarInterfaces.AStarAlgorithm.Structs;
-
 namespace AStarInterfaces.AStarAlgorithm.Structs
 {
     /// <summary>
