@@ -11,12 +11,11 @@ namespace HeightDataPipeline {
         /// </summary>
         public override HeightDataContent Import(string filename, ContentImporterContext context) {
 
-            string outDir = context.IntermediateDirectory;
-            string fileName = Path.Combine(outDir, filename);
+            string filePath = Path.Combine(context.IntermediateDirectory, filename);
 
 
-            if(File.Exists(fileName)) {
-                using(BinaryReader reader = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read))) {
+            if(File.Exists(filePath)) {
+                using(BinaryReader reader = new BinaryReader(File.Open(filePath, FileMode.Open, FileAccess.Read))) {
                     // An empty file leaves _data null, and the content is built with a null array
                     // that fails later on conversion.
                     if(reader.PeekChar() != -1) {
@@ -33,9 +32,7 @@ namespace HeightDataPipeline {
                 throw new System.InvalidOperationException("File must exist, in order to process heightData!");
             }
 
-            HeightDataContent content = new HeightDataContent(_data);
-
-            return content;
+            return new HeightDataContent(_data);
         }
     }
 }
