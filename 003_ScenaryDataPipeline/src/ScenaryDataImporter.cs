@@ -14,15 +14,14 @@ namespace ScenaryDataPipeline
         {
             ScenaryDataContent dataContent = new ScenaryDataContent();
 
-            string intermediateDirectory = context.IntermediateDirectory;
             // The file name is combined with the intermediate directory; if it is already
             // absolute, Path.Combine returns it unchanged.
-            string str = Path.Combine(intermediateDirectory, filename);
+            string filePath = Path.Combine(context.IntermediateDirectory, filename);
             // When the file is missing, an empty content object with null lists is returned rather
             // than an error.
-            if (File.Exists(str))
+            if (File.Exists(filePath))
             {
-                using (BinaryReader br = new BinaryReader(File.Open(str, FileMode.Open, FileAccess.Read)))
+                using (BinaryReader br = new BinaryReader(File.Open(filePath, FileMode.Open, FileAccess.Read)))
                 {
                     int size = br.ReadInt32();
 
