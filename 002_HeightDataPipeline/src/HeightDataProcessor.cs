@@ -119,9 +119,9 @@ namespace HeightDataPipeline
                     currentPositionValue.Z = y*_scale;
 
                     // Same x + y*mapWidth indexing as NormalData, so the two stay aligned.
-                    int vertexPosition = x + (y * _mapWidth);
+                    int vertexIndex = x + (y * _mapWidth);
 
-                    vertices[vertexPosition].Position = currentPositionValue;
+                    vertices[vertexIndex].Position = currentPositionValue;
 
                     
 
@@ -156,26 +156,26 @@ namespace HeightDataPipeline
                     normal.Normalize();
                     // The face normal is added to the vertex and its +x and +y neighbours; their
                     // sums are normalised afterwards to give averaged vertex normals.
-                    Vector3 tangentNormal = vertices[pointer].Normal;
-                    Vector3.Add(ref tangentNormal, ref normal, out tangentNormal);
-                    vertices[pointer].Normal = tangentNormal;
+                    Vector3 vertexNormal = vertices[pointer].Normal;
+                    Vector3.Add(ref vertexNormal, ref normal, out vertexNormal);
+                    vertices[pointer].Normal = vertexNormal;
                     
 
                     pointer = 1 + x + (y * _mapWidth);
-                    tangentNormal = vertices[pointer].Normal;
-                    Vector3.Add(ref tangentNormal, ref normal, out tangentNormal);
-                    vertices[pointer].Normal = tangentNormal;
+                    vertexNormal = vertices[pointer].Normal;
+                    Vector3.Add(ref vertexNormal, ref normal, out vertexNormal);
+                    vertices[pointer].Normal = vertexNormal;
                     
 
                     pointer = x + ((y + 1) * _mapWidth);
-                    tangentNormal = vertices[pointer].Normal;
-                    Vector3.Add(ref tangentNormal, ref normal, out tangentNormal);
-                    vertices[pointer].Normal = tangentNormal;
+                    vertexNormal = vertices[pointer].Normal;
+                    Vector3.Add(ref vertexNormal, ref normal, out vertexNormal);
+                    vertices[pointer].Normal = vertexNormal;
                     
                 }
             }
 
-            // normalize all tangent normals
+            // normalize all vertex normals
             for (int j = 0; j < vertices.Length; ++j) {
                 // A vertex no face touched still holds a zero normal, and normalising it yields
                 // NaN components.
